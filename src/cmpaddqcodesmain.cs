@@ -29,9 +29,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                Ramco.VW.RT.Web.Controls.IControl oControl = null;
-
-                return oControl;
+                return null;
             }
             catch (Exception ex)
             {
@@ -48,9 +46,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                string objVal = "";
-
-                return objVal;
+                return "";
             }
             catch (Exception ex)
             {
@@ -94,8 +90,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                Ramco.VW.RT.Web.Controls.IGlobalVariable oGlobalVariable = null;
-                return oGlobalVariable;
+                return null;
             }
             catch (Exception ex)
             {
@@ -114,8 +109,7 @@ namespace cmpaddqcodes_
 
             try
             {
-                bool bReturn = true;
-                return bReturn;
+                return true;
             }
             catch (Exception ex)
             {
@@ -132,9 +126,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                long objVal = 1;
-
-                return objVal;
+                return 1;
             }
             catch (Exception ex)
             {
@@ -233,9 +225,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                string objVal = "";
-
-                return objVal;
+                return "";
             }
             catch (Exception ex)
             {
@@ -268,8 +258,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                object objVal = true;
-                return objVal;
+                return true;
             }
             catch (Exception ex)
             {
@@ -486,9 +475,7 @@ namespace cmpaddqcodes_
 
             try
             {
-                IControl oControl = null;
-
-                return oControl;
+                return null;
             }
             catch (Exception ex)
             {
@@ -502,9 +489,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                IControl oControl = null;
-
-                return oControl;
+                return null;
             }
             catch (Exception ex)
             {
@@ -518,9 +503,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                IControl oControl = null;
-
-                return oControl;
+                return null;
             }
             catch (Exception ex)
             {
@@ -537,9 +520,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                string objVal = "";
-
-                return objVal;
+                return "";
             }
             catch (Exception ex)
             {
@@ -552,9 +533,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                string objVal = "";
-
-                return objVal;
+                return "";
             }
             catch (Exception ex)
             {
@@ -567,9 +546,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                string objVal = "";
-
-                return objVal;
+                return "";
             }
             catch (Exception ex)
             {
@@ -585,9 +562,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                long objVal = 1;
-
-                return objVal;
+                return 1;
             }
             catch (Exception ex)
             {
@@ -600,9 +575,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                long objVal = 1;
-
-                return objVal;
+                return 1;
             }
             catch (Exception ex)
             {
@@ -615,9 +588,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                long objVal = 1;
-
-                return objVal;
+                return 1;
             }
             catch (Exception ex)
             {
@@ -677,9 +648,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                IGlobalVariable oGlobalVariable = null;
-
-                return oGlobalVariable;
+                return null;
             }
             catch (Exception ex)
             {
@@ -701,9 +670,7 @@ namespace cmpaddqcodes_
             sTargetURL = "";
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception ex)
             {
@@ -719,9 +686,7 @@ namespace cmpaddqcodes_
             sTargetURL = "";
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception ex)
             {
@@ -735,9 +700,7 @@ namespace cmpaddqcodes_
             sTargetURL = "";
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception ex)
             {
@@ -755,9 +718,7 @@ namespace cmpaddqcodes_
             sTargetURL = "";
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception ex)
             {
@@ -771,9 +732,7 @@ namespace cmpaddqcodes_
             sTargetURL = "";
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception ex)
             {
@@ -791,9 +750,7 @@ namespace cmpaddqcodes_
             sTargetURL = "";
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception exx)
             {
@@ -1022,9 +979,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                object objVal = null;
-
-                return objVal;
+                return null;
             }
             catch (Exception ex)
             {
@@ -1037,9 +992,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                object objVal = null;
-
-                return objVal;
+                return null;
             }
             catch (Exception ex)
             {
@@ -1052,9 +1005,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                object objVal = null;
-
-                return objVal;
+                return null;
             }
             catch (Exception exx)
             {
@@ -1196,9 +1147,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                string objVal = "";
-
-                return objVal;
+                return "";
             }
             catch (Exception ex)
             {
@@ -1211,9 +1160,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                string objVal = "";
-
-                return objVal;
+                return "";
             }
             catch (Exception ex)
             {
@@ -1226,9 +1173,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                string objVal = "";
-
-                return objVal;
+                return "";
             }
             catch (Exception exx)
             {
@@ -1245,9 +1190,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception ex)
             {
@@ -1260,9 +1203,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception ex)
             {
@@ -1278,9 +1219,7 @@ namespace cmpaddqcodes_
         {
             try
             {
-                bool bReturn = true;
-
-                return bReturn;
+                return true;
             }
             catch (Exception exx)
             {
