@@ -1247,16 +1247,13 @@ namespace cmpaddqcodes_
         {
             try
             {
-                ISessionManager ISManager;
                 // This needs a live request with session state. Without one, the lookup throws and
                 // nothing is recorded.
-                ISManager = ((ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"]);
-                IMessage msgObject;
-                msgObject = ISManager.GetMessageObject();
+                ISessionManager ISManager = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
                 // The error number is passed first and the method text third, so each entry
                 // carries the failing hook's name and its argument values. An empty string and the
                 // fixed "5" fill the remaining slots.
-                msgObject.AddMessage(sErrNumber, sErrMessage, sMethod, string.Empty, "5");
+                ISManager.GetMessageObject().AddMessage(sErrNumber, sErrMessage, sMethod, string.Empty, "5");
 
             }
             catch (Exception)
