@@ -80,7 +80,7 @@ namespace cmpaddqcodes_
             {
                 // A null node is logged as an empty string. Reading OuterXml on null would throw
                 // inside the catch block and hide the original error.
-                this.FillMessageObject("ep_ui_prf : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", ex.Message);
+                this.FillMessageObject("ep_ui_prf : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -201,7 +201,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("ep_ui_prf : GetScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo = \"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0016", ex.Message);
+                this.FillMessageObject("ep_ui_prf : GetScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo = \"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0016", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -215,7 +215,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("ep_ui_prf : GetTaskData(" + "sTabName = \"" + sTabName + "\", " + "sTaskName = \"" + sTaskName + "\", " + " nodeScreenInfo = \"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\" )", "ILBO0017", ex.Message);
+                this.FillMessageObject("ep_ui_prf : GetTaskData(" + "sTabName = \"" + sTabName + "\", " + "sTaskName = \"" + sTaskName + "\", " + " nodeScreenInfo = \"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\" )", "ILBO0017", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -766,7 +766,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("cmpaddqcodesmain : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", ex.Message);
+                this.FillMessageObject("cmpaddqcodesmain : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
 
@@ -783,7 +783,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("cmpaddqcodesmain : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", ex.Message);
+                this.FillMessageObject("cmpaddqcodesmain : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
 
@@ -796,7 +796,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("cmpaddqcodesmain : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", ex.Message);
+                this.FillMessageObject("cmpaddqcodesmain : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
 
@@ -809,7 +809,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception exx)
             {
-                this.FillMessageObject("cmpaddqcodesmain : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", exx.Message);
+                this.FillMessageObject("cmpaddqcodesmain : UpdateScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo =\"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0010", exx.Message);
                 throw new Exception(exx.Message, exx);
             }
 
@@ -1064,7 +1064,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("cmpaddqcodesmain : GetScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo = \"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0016", ex.Message);
+                this.FillMessageObject("cmpaddqcodesmain : GetScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo = \"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0016", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
 
@@ -1078,7 +1078,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("cmpaddqcodesmain : GetScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo = \"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0016", ex.Message);
+                this.FillMessageObject("cmpaddqcodesmain : GetScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo = \"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0016", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
 
@@ -1092,7 +1092,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception exx)
             {
-                this.FillMessageObject("cmpaddqcodesmain : GetScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo = \"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0016", exx.Message);
+                this.FillMessageObject("cmpaddqcodesmain : GetScreenData(" + "sTabName = \"" + sTabName + "\", " + "nodeScreenInfo = \"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\")", "ILBO0016", exx.Message);
                 throw new Exception(exx.Message, exx);
             }
 
@@ -1109,7 +1109,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("cmpaddqcodesmain : GetTaskData(" + "sTabName = \"" + sTabName + "\", " + "sTaskName = \"" + sTaskName + "\", " + " nodeScreenInfo = \"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\" )", "ILBO0017", ex.Message);
+                this.FillMessageObject("cmpaddqcodesmain : GetTaskData(" + "sTabName = \"" + sTabName + "\", " + "sTaskName = \"" + sTaskName + "\", " + " nodeScreenInfo = \"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\" )", "ILBO0017", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1122,7 +1122,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception ex)
             {
-                this.FillMessageObject("cmpaddqcodesmain : GetTaskData(" + "sTabName = \"" + sTabName + "\", " + "sTaskName = \"" + sTaskName + "\", " + " nodeScreenInfo = \"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\" )", "ILBO0017", ex.Message);
+                this.FillMessageObject("cmpaddqcodesmain : GetTaskData(" + "sTabName = \"" + sTabName + "\", " + "sTaskName = \"" + sTaskName + "\", " + " nodeScreenInfo = \"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\" )", "ILBO0017", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }
@@ -1135,7 +1135,7 @@ namespace cmpaddqcodes_
             }
             catch (Exception exx)
             {
-                this.FillMessageObject("cmpaddqcodesmain : GetTaskData(" + "sTabName = \"" + sTabName + "\", " + "sTaskName = \"" + sTaskName + "\", " + " nodeScreenInfo = \"" + System.Convert.ToString(nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\" )", "ILBO0017", exx.Message);
+                this.FillMessageObject("cmpaddqcodesmain : GetTaskData(" + "sTabName = \"" + sTabName + "\", " + "sTaskName = \"" + sTaskName + "\", " + " nodeScreenInfo = \"" + (nodeScreenInfo != null ? nodeScreenInfo.OuterXml : "") + "\" )", "ILBO0017", exx.Message);
                 throw new Exception(exx.Message, exx);
             }
         }
