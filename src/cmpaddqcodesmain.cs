@@ -625,7 +625,8 @@ namespace cmpaddqcodes_
 
         /// <summary>
         /// Here the incoming exception is named ex and the catch variable is exx, the reverse of
-        /// the other handlers. The message and the rethrow use exx, the new failure.
+        /// the handlers above; the ErrHdlr hooks below follow this form too. The message and the
+        /// rethrow use exx, the new failure.
         /// </summary>
         public void SetDataItem_ErrHdlr(ref string sLinkID, ref string sDataItemName, ref long nInstance, ref string sValue, ref Hashtable htContextItems, ref Exception ex)
         {
