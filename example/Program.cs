@@ -46,7 +46,7 @@ namespace cmpaddqcodes_example
             IScreenObjectLauncher IHandler = null;
             IDataBroker IDBroker = null;
 
-            // 1. construction
+            // construction
             Print("Constructor_Start", oCallOut.Constructor_Start(ref htContextItems));
             oCallOut.AddViewInfo_Start(ref htContextItems);
             Done("AddViewInfo_Start");
@@ -62,7 +62,7 @@ namespace cmpaddqcodes_example
             Print("Constructor_After_InitializeControls", oCallOut.Constructor_After_InitializeControls(ref htContextItems));
             Print("Constructor_End", oCallOut.Constructor_End(ref htContextItems));
 
-            // 2. control and variable lookup
+            // control and variable lookup
             string sID = sControlID;
             Print("GetControl_Start(" + sID + ")", oCallOut.GetControl_Start(ref htContextItems, ref sID));
             Print("GetControl(" + sID + ")", oIlbo.GetControl(sID));
@@ -70,7 +70,7 @@ namespace cmpaddqcodes_example
             Print("GetVariable callout(" + sID + ")", oCallOut.GetVariable(ref sID, ref htContextItems));
             Print("GetVariable(" + sID + ")", oIlbo.GetVariable(sID));
 
-            // 3. data items
+            // data items
             string sLinkID = "";
             long nInstance = 1;
             foreach (string[] sItem in lstItems)
@@ -91,7 +91,7 @@ namespace cmpaddqcodes_example
                 Print("GetDataItem_End(" + sName + ")", oCallOut.GetDataItem_End(ref sLinkID, ref sName, ref nInstance, ref htContextItems));
             }
 
-            // 4. screen data
+            // screen data
             XmlDocument oDoc = new XmlDocument();
             XmlNode nodeScreenInfo = oDoc.AppendChild(oDoc.CreateElement("screen"));
             foreach (string[] sItem in lstItems)
@@ -133,7 +133,7 @@ namespace cmpaddqcodes_example
             Print("GetDisplayURL(" + sTab + ")", oIlbo.GetDisplayURL(sTab));
             Print("GetDisplayURL_End(" + sTab + ")", oCallOut.GetDisplayURL_End(ref sTab));
 
-            // 5. pre-processing
+            // pre-processing
             Print("PreProcess1_Start", oCallOut.PreProcess1_Start(ref htContextItems));
             Print("PreProcess1", oIlbo.PreProcess1());
             Print("PreProcess1_End", oCallOut.PreProcess1_End(ref htContextItems));
@@ -146,7 +146,7 @@ namespace cmpaddqcodes_example
             Print("PreProcess3", oIlbo.PreProcess3());
             Print("PreProcess3_End", oCallOut.PreProcess3_End(ref htContextItems));
 
-            // 6. context values
+            // context values
             foreach (string[] sItem in lstItems)
             {
                 string sName = sItem[0];
@@ -162,7 +162,7 @@ namespace cmpaddqcodes_example
                 Print("GetContextValue_End(" + sName + ")", oCallOut.GetContextValue_End(ref sName, ref htContextItems));
             }
 
-            // 7. task and service
+            // task and service
             string sTargetURL;
             string sServiceName = sEventName;
             bool bServiceResult;
